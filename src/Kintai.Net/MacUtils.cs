@@ -16,12 +16,12 @@ namespace System.Net
         public static string GetMacByIP(string ipaddress)
         {
             // ローカルマシンのすべてのネットワークインターフェースを取得
-            NetworkInterface mac = NetworkInterface.GetAllNetworkInterfaces()
+            NetworkInterface networkInterface = NetworkInterface.GetAllNetworkInterfaces()
                                                     // 指定されたIPアドレスを持つインターフェースを検索
                                                     .FirstOrDefault(i => i.GetIPProperties().UnicastAddresses.Any(a => a.Address.ToString() == ipaddress));
 
             //検索して条件に合致するネットワークインターフェースが発見できたら・・・
-            string ret = mac?.GetPhysicalAddress().ToString().ToUpper();
+            string ret = networkInterface?.GetPhysicalAddress().ToString().ToUpper();
             if (ret != null && ret.Length == 12)
             {
                 //こんな風にして00-00-00-00-00-00形式に成形していく。
